@@ -1,0 +1,88 @@
+/*
+ * Opens or closes the trunk on each button press. Each accepted press plays the matching
+ * animation, sets both lock icons and blocks presses for five seconds, which is longer than the
+ * door scripts.
+ */
+using UnityEngine;
+using UnityEngine.UI;
+
+public class G70Trunk : MonoBehaviour
+{
+    //사운드 하고 문 여는 애니메이션이벤트
+    public Animator anim;
+
+    //버튼 쉬는시간 
+    public int DoorTimeChk = 1;
+
+    // 문이 열릴시 하나, 닫혇시 0
+    public int DoorChk = 0;
+
+    //문 잠기는것 표시
+    public Sprite Dooroff;
+    public Sprite Dooron;
+    public Image Doorobject;
+
+    public GameObject DoorobjectPerson;
+    public Image Doorobject2;
+
+    public void OnEnable()
+    {
+    }
+
+    //문버튼을 누를시 스크립트 실행
+    public void Door()
+    {
+        //DoorChk = 0이면 문 닫힘
+        //DoorChk = 1이면 문 열림
+        if (DoorChk == 0 && DoorTimeChk == 1)
+        {
+            DoorChk = 1;
+            // While DoorTimeChk is 0, both branches are blocked until DoorTime restores it.
+            DoorTimeChk = 0;
+
+            // Both branches set both icons and differ only in order, so DoorobjectPerson does not
+            // affect the outcome.
+            if(!DoorobjectPerson.activeInHierarchy)
+            {
+                Doorobject.sprite = Dooron;
+                Doorobject2.sprite = Dooron;
+            }
+            else
+            {
+                Doorobject2.sprite = Dooron;
+                Doorobject.sprite = Dooron;
+            }
+
+            // After 5 s, DoorTime re-enables presses; a press during the animation is dropped.
+            Invoke("DoorTime", 5f);
+            anim.Play("G70_TrunkOpne");
+        }
+        else if (DoorChk == 1 && DoorTimeChk == 1)
+        {
+            DoorChk = 0;
+            DoorTimeChk = 0;
+
+            // Closing uses the same 5 s lockout as opening.
+            Invoke("DoorTime", 5f);
+
+            if(!DoorobjectPerson.activeInHierarchy)
+            {
+                Doorobject.sprite = Dooroff;
+                Doorobject2.sprite = Dooroff;
+            }
+            else
+            {
+                Doorobject2.sprite = Dooroff;
+                Doorobject.sprite = Dooroff;
+            }
+
+            anim.Play("G70_TrunkClose");
+        }
+    }
+
+    private void DoorTime()
+    {
+        DoorTimeChk = 1;
+    }
+
+}
