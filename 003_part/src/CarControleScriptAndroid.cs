@@ -743,6 +743,7 @@ public class CarControleScriptAndroid : MonoBehaviour
 
 	public virtual void Awake()
 	{
+		SaveData = PlayerPrefs.GetInt("carnum");
 	}
 
 	public virtual void timeinvoke()

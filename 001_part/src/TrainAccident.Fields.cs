@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public partial class TrainAccident : MonoBehaviour
+{
+	public Rigidbody MainCar;
+}
