@@ -23,6 +23,7 @@ namespace UnityEngine
             public IEnumerator body;
             public Coroutine handle;
             public float resumeAt;
+            public int frame;
             public Coroutine waitRoutine;
             public AsyncOperation waitOperation;
         }
@@ -231,7 +232,7 @@ namespace UnityEngine
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body)
         {
-            var r = new Routine { owner = owner, body = body, handle = new Coroutine() };
+            var r = new Routine { owner = owner, body = body, handle = new Coroutine(), frame = Time.frameCount };
             routines.Add(r);
             Advance(r);
             return r.handle;
@@ -250,7 +251,7 @@ namespace UnityEngine
         {
             foreach (var r in routines.ToList())
             {
-                if (!routines.Contains(r) || r.resumeAt > Time.time)
+                if (!routines.Contains(r) || r.resumeAt > Time.time || r.frame == Time.frameCount)
                     continue;
                 if ((r.waitRoutine != null && !r.waitRoutine.done) || (r.waitOperation != null && !r.waitOperation.isDone))
                     continue;
