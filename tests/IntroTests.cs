@@ -3,6 +3,7 @@ using Xunit;
 
 public class IntroTests : Scene
 {
+    // Job 1
     [Fact]
     public void IntroAsksForTheMovieHidesTheCoverAndShowsTheFade()
     {
