@@ -86,7 +86,7 @@ namespace UnityEngine
                     if (c is MonoBehaviour mb)
                         Refresh(mb);
                 }
-                foreach (var mb in Behaviours().Where(b => b.live && !b.started))
+                foreach (var mb in Behaviours())
                 {
                     if (!mb.live || mb.started)
                         continue;
@@ -131,11 +131,7 @@ namespace UnityEngine
                     Call(mb, name);
         }
 
-        internal static void Register(GameObject go)
-        {
-            go.inScene = true;
-            objects.Add(go);
-        }
+        internal static void Register(GameObject go) => objects.Add(go);
 
         // Brings a behaviour's lifecycle in line with its object's state: Awake once the object is
         // active, OnEnable/OnDisable as it goes live or stops, and coroutines end on deactivation.
@@ -211,9 +207,6 @@ namespace UnityEngine
 
         internal static void CancelInvoke(MonoBehaviour owner, string method) =>
             invocations.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
-
-        internal static bool IsInvoking(MonoBehaviour owner, string method) =>
-            invocations.Any(i => i.owner == owner && i.method == method);
 
         static void RunInvokes()
         {

@@ -43,7 +43,6 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool inScene;
         bool active = true;
 
         public string tag { get; set; } = "Untagged";
@@ -51,8 +50,6 @@ namespace UnityEngine
         public GameObject gameObject => this;
         public bool activeSelf => active;
         public bool activeInHierarchy => active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name, params Type[] componentTypes) : this(name, true)
         {
@@ -128,7 +125,7 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value = null) => Host.Send(gameObject, methodName, value);
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         Vector3 localPos;
         Quaternion localRot = Quaternion.identity;
@@ -140,9 +137,6 @@ namespace UnityEngine
         public Quaternion localRotation { get => localRot; set => localRot = value; }
         public Vector3 localScale { get => localScl; set => localScl = value; }
         public Transform parent { get => parentTransform; set => SetParent(value); }
-        public int childCount => children.Count;
-        public Transform GetChild(int index) => children[index];
-        public Transform root => parentTransform == null ? this : parentTransform.root;
 
         public Vector3 position
         {
@@ -211,7 +205,6 @@ namespace UnityEngine
             return new Vector3(p.x / localScl.x, p.y / localScl.y, p.z / localScl.z);
         }
 
-        public Vector3 TransformDirection(Vector3 direction) => rotation * direction;
         public void Translate(Vector3 translation) => position += rotation * translation;
         public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
         public void Rotate(Vector3 eulers) => localRot = localRot * Quaternion.Euler(eulers);
@@ -252,8 +245,6 @@ namespace UnityEngine
             foreach (var child in t.children.ToList())
                 Collect(child, includeInactive, found);
         }
-
-        public IEnumerator GetEnumerator() => children.GetEnumerator();
     }
 
     public class Behaviour : Component
@@ -272,8 +263,6 @@ namespace UnityEngine
                     Host.Refresh(mb);
             }
         }
-
-        public bool isActiveAndEnabled => enabledFlag && gameObject.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour
@@ -284,10 +273,8 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) => Host.AddInvoke(this, methodName, time, repeatRate);
         public void CancelInvoke() => Host.CancelInvoke(this, null);
         public void CancelInvoke(string methodName) => Host.CancelInvoke(this, methodName);
-        public bool IsInvoking(string methodName) => Host.IsInvoking(this, methodName);
         public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
         public void StopAllCoroutines() => Host.StopCoroutines(this);
-        public static void print(object message) => Debug.Log(message);
     }
 
     public class YieldInstruction { }

@@ -10,7 +10,6 @@ namespace UnityEngine
         static float scale = 1;
 
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
         public static float timeSinceLevelLoad { get; internal set; }
         public static float fixedDeltaTime => 0.02f;
@@ -20,7 +19,6 @@ namespace UnityEngine
 
         internal static void Advance(float seconds)
         {
-            unscaledDeltaTime = seconds;
             deltaTime = seconds * scale;
             time += deltaTime;
             timeSinceLevelLoad += deltaTime;
@@ -30,7 +28,7 @@ namespace UnityEngine
         internal static void Reset()
         {
             scale = 1;
-            deltaTime = unscaledDeltaTime = time = timeSinceLevelLoad = 0;
+            deltaTime = time = timeSinceLevelLoad = 0;
             frameCount = 0;
         }
     }
@@ -133,7 +131,6 @@ namespace UnityEngine
         static readonly HashSet<int> buttons = new HashSet<int>();
 
         public static int touchCount;
-        public static Vector3 mousePosition;
 
         public static bool GetMouseButton(int button) => buttons.Contains(button);
         public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out var v) ? v : 0;
@@ -145,7 +142,6 @@ namespace UnityEngine
             axes.Clear();
             buttons.Clear();
             touchCount = 0;
-            mousePosition = Vector3.zero;
         }
     }
 
