@@ -14,7 +14,9 @@ public class SignLightAni : MonoBehaviour
     private int phase;
 
     // 차량 신호: 각 방향 녹색, 좌·우회전, 적색 순서
-    protected virtual float[] Phases => new[] { 0.415f, 0.21f, 0.345f, 1.345f, 0.5f, 0f, 0.78f, 0.01f, 0.79f };
+    private static readonly float[] VehiclePhases = { 0.415f, 0.21f, 0.345f, 1.345f, 0.5f, 0f, 0.78f, 0.01f, 0.79f };
+
+    protected virtual float[] Phases => VehiclePhases;
 
     public void OnEnable()
     {

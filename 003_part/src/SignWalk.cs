@@ -4,5 +4,7 @@ using UnityEngine;
 [System.Serializable]
 public class SignWalk : SignLightAni
 {
-    protected override float[] Phases => new[] { 0.415f, 0.21f, 0.345f, 0.5f, 0f };
+    private static readonly float[] WalkPhases = { 0.415f, 0.21f, 0.345f, 0.5f, 0f };
+
+    protected override float[] Phases => WalkPhases;
 }
