@@ -16,23 +16,15 @@ public class FunctionTests : Scene
 
     GStopLinecollider G(int inColl = 0, int outColl = 0)
     {
-        var line = Add<GStopLinecollider>("GStopLine");
+        var line = Wired(Add<GStopLinecollider>("GStopLine"), s.Panel, ginung, s.Control);
         line.InColl = inColl;
         line.OutColl = outColl;
-        line.imt3 = s.Panel;
-        line.imt4 = ginung;
-        line.imt = s.Control;
         line.CrossSign = s.Light.gameObject;
         line.timertext = Add<Text>("Timer");
         return line;
     }
 
-    T Line<T>() where T : Component
-    {
-        var line = Add<T>(typeof(T).Name);
-        typeof(T).GetField("imt3").SetValue(line, s.Panel);
-        return line;
-    }
+    T Line<T>() where T : Component => Wired(Add<T>(typeof(T).Name), s.Panel);
 
     void Enter(Component line, Collider by = null) => line.SendMessage("OnTriggerEnter", by ?? s.CarCollider);
     void Exit(Component line) => line.SendMessage("OnTriggerExit", s.CarCollider);
@@ -168,9 +160,8 @@ public class FunctionTests : Scene
 
     T Line2<T>() where T : Component
     {
-        var sensor = Add<T>(typeof(T).Name);
+        var sensor = Line<T>();
         var t = typeof(T);
-        t.GetField("imt2").SetValue(sensor, s.Panel);
         t.GetField("Beep").SetValue(sensor, sensor.gameObject.AddComponent<AudioSource>());
         foreach (var bar in new[] { "Sensor1", "Sensor2", "Sensor3" })
             t.GetField(bar).SetValue(sensor, Obj(bar));

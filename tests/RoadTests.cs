@@ -14,13 +14,7 @@ public class RoadTests : Scene
 
     T Line<T>(System.Action<T> set = null) where T : Component
     {
-        var line = Add<T>(typeof(T).Name);
-        foreach (var f in typeof(T).GetFields())
-        {
-            if (f.FieldType == typeof(SceneJuhang)) f.SetValue(line, s.Juhang);
-            if (f.FieldType == typeof(GearSwich)) f.SetValue(line, s.Panel);
-            if (f.FieldType == typeof(CarControleScriptAndroid)) f.SetValue(line, s.Control);
-        }
+        var line = Wired(Add<T>(typeof(T).Name), s.Juhang, s.Panel, s.Control);
         set?.Invoke(line);
         return line;
     }

@@ -25,6 +25,16 @@ public abstract class Scene
     // What OnTriggerEnter/Stay/Exit receives: a box collider on an object with that tag.
     protected static Collider Hit(string tag = "MainCar") => Obj(tag + "Body", null, tag).AddComponent<BoxCollider>();
 
+    // Points each public field whose type is one of the given parts at that part, as the inspector would.
+    protected static T Wired<T>(T target, params Component[] parts) where T : Component
+    {
+        foreach (var f in typeof(T).GetFields())
+            foreach (var part in parts)
+                if (f.FieldType == part.GetType())
+                    f.SetValue(target, part);
+        return target;
+    }
+
     // Sets a private field as the inspector would.
     protected static void SetField(object target, string field, object value) =>
         target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
