@@ -30,7 +30,7 @@ public class RoadTestScene
         s.Body = s.Car.AddComponent<Rigidbody>();
         s.Body.mass = 500;
         s.CarCollider = s.Car.AddComponent<BoxCollider>();
-        s.Car.AddComponent<AudioSource>();
+        s.Car.AddComponent<AudioSource>().loop = true;
         s.Control = s.Car.AddComponent<CarControleScriptAndroid>();
         s.Control.wheelFL = WheelOn(s.Car, "WheelFL", -0.8f, 1.3f);
         s.Control.wheelFR = WheelOn(s.Car, "WheelFR", 0.8f, 1.3f);
@@ -77,6 +77,7 @@ public class RoadTestScene
         // The car's art, lights, sounds, buttons and the panel's pointers and sounds: blank placeholders.
         FillBlanks(s.Control);
         FillBlanks(s.Panel);
+        s.Panel.carenginAudio.clipLength = 2;
         return s;
     }
 

@@ -139,6 +139,7 @@ public class CameraHudEffectsTests : Scene
         var skid = Add<Skidmarks>("Skidmarks");
         var filter = skid.gameObject.AddComponent<MeshFilter>();
         skid.Audio1 = skid.gameObject.AddComponent<AudioSource>();
+        skid.Audio1.clipLength = 1;
 
         Host.Run(2.2f);
         int first = skid.AddSkidMark(Vector3.zero, Vector3.up, 1, -1);

@@ -77,6 +77,17 @@ public class DrivingTests : Scene
         Assert.Same(s.Control.TruckidleLig, s.Control.CarMaterial_1.mainTexture);
     }
 
+    // Job 6: the engine loop stays muted while the ignition sound plays and sounds once it is over.
+    [Fact]
+    public void EngineLoopSoundsOnceTheIgnitionIsOver()
+    {
+        var s = Ready(0);
+        Host.Step();
+        Assert.True(s.Control.EngAudioAcces.mute);
+        Host.Run(s.Panel.carenginAudio.clipLength + 0.1f);
+        Assert.False(s.Control.EngAudioAcces.mute);
+    }
+
     // Job 6: a left signal switches itself off once the wheel comes back from a turn.
     [Fact]
     public void SignalIsCancelledAfterATurn()
@@ -111,5 +122,26 @@ public class DrivingTests : Scene
         s.Car.SendMessage("OnCollisionEnter", new Collision(ai.GetComponent<BoxCollider>()));
         Assert.Equal(0, s.Panel.score);
         Assert.True(s.Control.CarCrash.isPlaying);
+    }
+
+    // Job 6: on a road at 45 degrees the sensor ray passes a long car in the next lane and meets one ahead.
+    [Fact]
+    public void SensorRaySeesTurnedTrafficOnlyInItsOwnLane()
+    {
+        var s = Ready(0);
+        s.Control.TagVar = 1;
+        s.Car.transform.position = new Vector3(30, 0, 0);
+        s.Car.transform.rotation = Quaternion.Euler(0, 45, 0);
+        s.Body.velocity = s.Car.transform.forward * 2;
+        var ai = Obj("Truck", null, "AI");
+        ai.transform.rotation = s.Car.transform.rotation;
+        ai.transform.position = s.Car.transform.position + s.Car.transform.forward * 6 + s.Car.transform.right * 3;
+        ai.AddComponent<BoxCollider>().size = new Vector3(2, 2, 8);
+        Host.Run(0.5f);
+        Assert.Equal(100, s.Panel.score);
+
+        ai.transform.position -= s.Car.transform.right * 3;
+        Host.Run(0.5f);
+        Assert.Equal(90, s.Panel.score);
     }
 }

@@ -74,7 +74,9 @@ public class FunctionTests : Scene
             Enter(line);
         StayFor(park[3], 0.1f);
         Assert.Equal("주차브레이크를 채워주세요.", s.Panel.helptext.text);
+        Assert.True(s.Panel.pointer3.activeSelf);
         s.Panel.sidegearsw();
+        Assert.False(s.Panel.pointer3.activeSelf);
         StayFor(park[3], 0.1f);
         Assert.Equal(2, s.Panel.TparkingChk);
         s.Panel.sidegearsw();
@@ -162,7 +164,9 @@ public class FunctionTests : Scene
     {
         var sensor = Line<T>();
         var t = typeof(T);
-        t.GetField("Beep").SetValue(sensor, sensor.gameObject.AddComponent<AudioSource>());
+        var beep = sensor.gameObject.AddComponent<AudioSource>();
+        beep.loop = true;
+        t.GetField("Beep").SetValue(sensor, beep);
         foreach (var bar in new[] { "Sensor1", "Sensor2", "Sensor3" })
             t.GetField(bar).SetValue(sensor, Obj(bar));
         return sensor;

@@ -169,6 +169,8 @@ public class GearSwich : MonoBehaviour
 	public void sidegearsw()
 	{
 		sidegearswnum = sidegearswnum == 0 ? 1 : 0;
+		if (sidegearswnum == 0)
+			pointer3.SetActive(false);
 	}
 
 	// 좌측 방향지시등

@@ -390,6 +390,6 @@ namespace UnityEngine
         }
 
         internal static IEnumerable<BoxCollider> BoxColliders() =>
-            objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<BoxCollider>().Where(b => b.enabled && !b.destroyed).ToList();
+            objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<BoxCollider>().Where(b => !b.destroyed).ToList();
     }
 }

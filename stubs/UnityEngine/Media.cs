@@ -1,5 +1,5 @@
-// Stands in for the Unity engine (a plain stand-in, not the engine): sound sources and animators keep
-// what they were asked to play and set, for callers and tests to read.
+// Stands in for the Unity engine (a plain stand-in, not the engine): sound sources play for their
+// clip's length or until stopped; animators keep the state last played and the floats set.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -8,16 +8,25 @@ namespace UnityEngine
     {
         public float pitch = 1;
         public bool mute;
-        public bool isPlaying { get; private set; }
+        /// <summary>What the scene gives the source: whether it loops, and its clip's length in seconds.</summary>
+        public bool loop;
+        public float clipLength;
         public int playCount { get; private set; }
+
+        bool playing;
+        float startedAt;
+
+        /// <summary>From Play() until Stop(), or until the clip's length has passed unless it loops.</summary>
+        public bool isPlaying => playing && (loop || Time.time - startedAt <= clipLength);
 
         public void Play()
         {
-            isPlaying = true;
+            playing = true;
+            startedAt = Time.time;
             playCount++;
         }
 
-        public void Stop() => isPlaying = false;
+        public void Stop() => playing = false;
     }
 
     public static class AudioListener
@@ -28,7 +37,6 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-        readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
 
         public float speed = 1;
         /// <summary>The state last played (a hash is kept as its number) and how often Play was called.</summary>
@@ -44,7 +52,7 @@ namespace UnityEngine
         public void Play(int stateNameHash) => Play(stateNameHash.ToString());
         public void SetFloat(string name, float value) => floats[name] = value;
         public float GetFloat(string name) => floats.TryGetValue(name, out var v) ? v : 0;
-        public void SetBool(string name, bool value) => bools[name] = value;
-        public bool GetBool(string name) => bools.TryGetValue(name, out var v) && v;
+        // Animations are not played here and nothing reads a bool back.
+        public void SetBool(string name, bool value) { }
     }
 }

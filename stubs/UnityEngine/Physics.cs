@@ -1,5 +1,5 @@
 // Stands in for the Unity engine (a plain stand-in, not a physics engine): colliders, rigidbodies and
-// wheels hold the state their callers set and read; Raycast tests axis-aligned boxes.
+// wheels hold the state their callers set and read; Raycast tests boxes in their own frame.
 using System;
 using System.Linq;
 
@@ -7,7 +7,6 @@ namespace UnityEngine
 {
     public class Collider : Component
     {
-        public bool enabled = true;
         public bool isTrigger;
     }
 
@@ -52,15 +51,13 @@ namespace UnityEngine
     {
         public Collision(Collider other) => collider = other;
 
-        public Collider collider { get; }
+        readonly Collider collider;
         public GameObject gameObject => collider.gameObject;
-        public Transform transform => collider.transform;
     }
 
     public struct RaycastHit
     {
         public Vector3 point;
-        public float distance;
         public Collider collider;
         public Transform transform => collider?.transform;
     }
@@ -74,22 +71,26 @@ namespace UnityEngine
             float best = float.MaxValue;
             foreach (var box in Host.BoxColliders())
             {
-                var half = Vector3.Scale(box.size, box.transform.lossyScale) / 2;
-                var c = box.transform.position + box.center;
-                if (Enter(origin, dir, c, new Vector3(Math.Abs(half.x), Math.Abs(half.y), Math.Abs(half.z)), out float t) && t <= maxDistance && t < best)
+                // The ray in the box's own frame: turned by the inverse of its rotation about its centre.
+                var scale = box.transform.lossyScale;
+                var rot = box.transform.rotation;
+                var half = Vector3.Scale(box.size, scale) / 2;
+                var c = box.transform.position + rot * Vector3.Scale(box.center, scale);
+                var inv = Quaternion.Inverse(rot);
+                if (Enter(inv * (origin - c), inv * dir, new Vector3(Math.Abs(half.x), Math.Abs(half.y), Math.Abs(half.z)), out float t) && t <= maxDistance && t < best)
                 {
                     best = t;
-                    hitInfo = new RaycastHit { point = origin + dir * t, distance = t, collider = box };
+                    hitInfo = new RaycastHit { point = origin + dir * t, collider = box };
                 }
             }
             return hitInfo.collider != null;
         }
 
-        // Slab test; a ray that starts inside the box does not hit it, as in Unity.
-        static bool Enter(Vector3 o, Vector3 d, Vector3 c, Vector3 h, out float t)
+        // Slab test about the box's centre in its own frame; a ray that starts inside the box does not hit it, as in Unity.
+        static bool Enter(Vector3 o, Vector3 d, Vector3 h, out float t)
         {
             float near = float.MinValue, far = float.MaxValue;
-            float[] oo = { o.x, o.y, o.z }, dd = { d.x, d.y, d.z }, lo = { c.x - h.x, c.y - h.y, c.z - h.z }, hi = { c.x + h.x, c.y + h.y, c.z + h.z };
+            float[] oo = { o.x, o.y, o.z }, dd = { d.x, d.y, d.z }, lo = { -h.x, -h.y, -h.z }, hi = { h.x, h.y, h.z };
             t = 0;
             for (int i = 0; i < 3; i++)
             {

@@ -80,7 +80,7 @@ namespace UnityEngine
         public static void OpenURL(string url) => openedURLs.Add(url);
     }
 
-    public enum FullScreenMovieControlMode { Full, Minimal, CancelOnInput, Hidden }
+    public enum FullScreenMovieControlMode { CancelOnInput }
 
     public static class Handheld
     {
@@ -93,7 +93,7 @@ namespace UnityEngine
         }
     }
 
-    public enum ScreenOrientation { Portrait = 1, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
+    public enum ScreenOrientation { Portrait, LandscapeLeft }
 
     public static class SleepTimeout
     {
@@ -105,22 +105,14 @@ namespace UnityEngine
     {
         public static ScreenOrientation orientation;
         public static int sleepTimeout = SleepTimeout.SystemSetting;
-        public static int width, height;
-        public static bool fullScreen;
 
-        public static void SetResolution(int width, int height, bool fullscreen)
-        {
-            Screen.width = width;
-            Screen.height = height;
-            fullScreen = fullscreen;
-        }
+        // Nothing renders here and nothing reads the resolution back.
+        public static void SetResolution(int width, int height, bool fullscreen) { }
 
         internal static void Reset()
         {
             orientation = ScreenOrientation.Portrait;
             sleepTimeout = SleepTimeout.SystemSetting;
-            width = height = 0;
-            fullScreen = false;
         }
     }
 

@@ -17,13 +17,11 @@ namespace UnityEngine
         public Color color = Color.white;
         public Texture mainTexture;
 
-        public Vector2 mainTextureOffset { get => GetTextureOffset("_MainTex"); set => SetTextureOffset("_MainTex", value); }
-        public Vector2 mainTextureScale { get => GetTextureScale("_MainTex"); set => SetTextureScale("_MainTex", value); }
+        public Vector2 mainTextureOffset => offsets.TryGetValue("_MainTex", out var v) ? v : Vector2.zero;
+        public Vector2 mainTextureScale => scales.TryGetValue("_MainTex", out var v) ? v : new Vector2(1, 1);
 
         public void SetTextureOffset(string name, Vector2 value) => offsets[name] = value;
         public void SetTextureScale(string name, Vector2 value) => scales[name] = value;
-        public Vector2 GetTextureOffset(string name) => offsets.TryGetValue(name, out var v) ? v : Vector2.zero;
-        public Vector2 GetTextureScale(string name) => scales.TryGetValue(name, out var v) ? v : new Vector2(1, 1);
     }
 
     /// <summary>material and sharedMaterial are one material here: nothing is copied per renderer.</summary>
@@ -35,15 +33,12 @@ namespace UnityEngine
         public bool enabled = true;
         public Material material { get => mat ??= new Material(); set => mat = value; }
         public Material sharedMaterial { get => material; set => mat = value; }
-        public Material[] materials { get => mats ??= new[] { material }; set => mats = value; }
+        public Material[] materials => mats ??= new[] { material };
     }
 
     public class MeshRenderer : Renderer { }
 
-    public class SpriteRenderer : Renderer
-    {
-        public Sprite sprite;
-    }
+    public class SpriteRenderer : Renderer { }
 
     public class Mesh : Object
     {
