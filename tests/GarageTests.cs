@@ -7,8 +7,9 @@ public class GarageTests : Scene
 {
     Transform stand;
 
-    // The garage scene: every menu and button object, 19 cars on a stand (each with a painted "body"),
-    // ten colour buttons whose green is the palette CarSelectok reads back, and the menu camera that
+    // The garage scene: every menu and button object, 19 cars on a stand (each with a painted "body";
+    // car 11 also with its spoiler and two doors painted in the second of their two materials), ten
+    // colour buttons whose green is the palette CarSelectok reads back, and the menu camera that
     // carries both the moving menu camera and the orbit (off until a car is being picked).
     DemoManager Garage(int car, int colour)
     {
@@ -22,6 +23,10 @@ public class GarageTests : Scene
         dm.colorButtons = green.Select((g, i) => { var b = Add<Image>("Color" + i); b.color = new Color(0.5f, g, 0.5f); return b; }).ToArray();
         stand = Obj("CarStand").transform;
         dm.sportsCars = Enumerable.Range(0, 19).Select(i => { var c = Obj("Car" + i, stand); Add<MeshRenderer>("body", c.transform); return c; }).ToArray();
+        var ferrari = dm.sportsCars[11].transform;
+        Add<MeshRenderer>("Laferrari_Spoiler", ferrari);
+        foreach (var (hinge, door) in new[] { ("LaFeDoorL", "Door_L"), ("LaFeDoorR", "Door_R") })
+            Add<MeshRenderer>(door, Obj(hinge, ferrari).transform).materials = new[] { new Material(), new Material() };
         dm.maincamera.transform.position = new Vector3(0, 2, -6);
         dm.cameramovetest = dm.maincamera.AddComponent<cameraMoveTest>();
         dm.cameramovetest.target = stand;
@@ -61,6 +66,20 @@ public class GarageTests : Scene
         dm.CarSelectok();
         Assert.Equal(0, PlayerPrefs.GetInt("carnum"));
         Assert.Equal(6, PlayerPrefs.GetInt("carcolnum"));
+    }
+
+    // Job 2: the LaFerrari's doors carry their paint in their second material.
+    [Fact]
+    public void GaragePaintsTheSavedLaFerrarisDoorsInTheirSecondMaterial()
+    {
+        var dm = Garage(11, 2);
+        Color Door(string path) => dm.sportsCars[11].transform.Find(path).GetComponent<MeshRenderer>().materials[1].color;
+        Assert.Equal(dm.colorButtons[2].color, Door("LaFeDoorL/Door_L"));
+        Assert.Equal(dm.colorButtons[2].color, Door("LaFeDoorR/Door_R"));
+
+        dm.changeColor(7);
+        Assert.Equal(dm.colorButtons[7].color, Door("LaFeDoorL/Door_L"));
+        Assert.Equal(dm.colorButtons[7].color, Door("LaFeDoorR/Door_R"));
     }
 
     // Job 2

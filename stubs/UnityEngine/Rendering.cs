@@ -33,7 +33,7 @@ namespace UnityEngine
         public bool enabled = true;
         public Material material { get => mat ??= new Material(); set => mat = value; }
         public Material sharedMaterial { get => material; set => mat = value; }
-        public Material[] materials => mats ??= new[] { material };
+        public Material[] materials { get => mats ??= new[] { material }; set => mats = value; }
     }
 
     public class MeshRenderer : Renderer { }
