@@ -109,6 +109,12 @@ public class CameraHudEffectsTests : Scene
         Lap(8.5f);
         Assert.Equal(8, PlayerPrefs.GetInt("Bsec"));
         Assert.StartsWith("0:08:", lap.Besttimertext.text);
+        // The extra timer runs through the next lap: the best is judged and saved on both together.
+        foreach (var toggle in new[] { lap.Togg1, lap.Togg2, lap.Togg3, lap.Togg4 })
+            toggle.isOn = true;
+        Lap(3f);
+        Assert.Equal(6, PlayerPrefs.GetInt("Bsec"));
+        Assert.StartsWith("0:06:", lap.Besttimertext.text);
     }
 
     // Job 13

@@ -51,6 +51,10 @@ public class FunctionTests : Scene
         var end = Line<EndCol2>();
         Host.Step();
         Assert.Equal(1, s.Panel.checkScene);
+        Enter(start, Hit("AI"));
+        start.SendMessage("OnTriggerExit", Hit("AI"));
+        Host.Run(0.2f);
+        Assert.Equal(0, s.Panel.z);
 
         s.Panel.keysw();
         s.Panel.sidegearsw();
@@ -105,6 +109,7 @@ public class FunctionTests : Scene
         var speed = G(11);
         var dolbal = Line<DolBalColl>();
         var curb = Line<StonTuchiColl>();
+        var finish = G(outColl: 12);
         Host.Step();
 
         Enter(hillOut);
@@ -118,6 +123,8 @@ public class FunctionTests : Scene
         Enter(speed);
         Exit(speed);
         Assert.Equal(80, s.Panel.score);
+        Enter(finish);
+        Assert.Equal("합격 점수입니다.", s.Panel.helptext.text);
 
         dolbal.DolBalChk = s.Panel.randomvar;
         Enter(dolbal);

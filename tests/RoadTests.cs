@@ -132,11 +132,15 @@ public class RoadTests : Scene
     {
         var school = Line<GamjumLinecollider>(l => l.CollName = 30);
         var zone = Line<StopLinecollider1>(l => { l.InColl = 1; l.imt3 = s.Control; });
+        var rightTurnExit = Line<StopLinecollider1>(l => { l.InColl = 214; l.imt3 = s.Control; });
         Host.Step();
         Enter(s.StartLine);
         Exit(s.StartLine);
         Host.Run(0.2f);
         Assert.Equal(95, s.Panel.score);
+        s.Juhang.GvarIn = 43;
+        Enter(rightTurnExit);
+        Assert.Equal(88, s.Panel.score);
 
         Enter(school);
         Assert.StartsWith("어린이 보호구역입니다", s.Panel.helptext.text);

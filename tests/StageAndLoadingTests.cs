@@ -116,6 +116,7 @@ public class StageAndLoadingTests : Scene
     [Theory]
     [InlineData("Pu2", 2, "MiddleScene_Juhang")]
     [InlineData("Pu4", 4, "MiddleScene_Juhang")]
+    [InlineData("Pu5", 5, "MiddleScene_Juhang")]
     [InlineData("Pu9", 9, "MiddleScene_CarRacingTrack")]
     public void EachPuLoadsItsOwnScene(string button, int sceneCheck, string scene)
     {
@@ -131,9 +132,13 @@ public class StageAndLoadingTests : Scene
     {
         PlayerPrefs.SetInt("SceneCheck", 9);
         var loading = Loader();
+        loading.loadingTime = 1;
         loading.SendMessage("Pu3");
         Host.Step();
         loading.SendMessage("Pu3");
+        Host.Step();
+        Host.Step();
+        Assert.Equal(0.04f, loading.loadingBar.fillAmount, 3);
         Host.Run(0.1f);
         Assert.Equal(1, loading.ButtonSound.playCount);
         Assert.Equal(15, PlayerPrefs.GetInt("CarGift9"));

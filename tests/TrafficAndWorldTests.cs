@@ -58,6 +58,14 @@ public class TrafficAndWorldTests : Scene
         Host.Run(0.2f);
         Assert.Equal(80, ai.WheelRR.motorTorque);
         Assert.Same(ai.idleBrakeLight, ai.brakingMesh.material);
+
+        // Braking ends when the ray meets something it does not stop for.
+        truck.SetActive(true);
+        Host.Run(0.2f);
+        truck.SetActive(false);
+        sign.SetActive(true);
+        Host.Run(0.2f);
+        Assert.False(ai.isBraking);
     }
 
     // Job 15: a car that enters a turn lane blinks its left lamps and slows for the turn.
@@ -134,10 +142,10 @@ public class TrafficAndWorldTests : Scene
         car.pathGroup = group.transform;
         car.wheelFL = Add<WheelCollider>("WheelFL", car.transform);
         car.wheelFR = Add<WheelCollider>("WheelFR", car.transform);
-        // GetPath leaves the car's own transform in slot 0, so the first waypoint is slot 1.
-        car.currentPathObj = 1;
+        Obj("Body", car.transform);
 
         Host.Step();
+        Assert.Equal(new[] { first, second }, car.path);
         Assert.Equal(9, car.wheelFL.steerAngle, 3);
         Assert.Equal(car.wheelFL.steerAngle, car.wheelFR.steerAngle);
         group.SendMessage("OnDrawGizmos");
@@ -276,7 +284,8 @@ public class TrafficAndWorldTests : Scene
         Add<CityOnOff_Chk>("CityOnOff_Chk");
         var gate = Add<CrossOnOff2>("CrossOnOff2");
         (gate.CityOff, gate.sea, gate.Snow, gate.Snow2) = (Obj("City"), Obj("Sea"), Obj("Snow"), Obj("Snow2"));
-        gate.Panel_Person = Obj("Panel_Person");
+        var person = Panel("Panel_Person");
+        gate.Panel_Person = person.gameObject;
         gate.Panel_Person.SetActive(false);
         var panel = Panel("Panel");
         Host.Step();
@@ -304,6 +313,15 @@ public class TrafficAndWorldTests : Scene
         gate.CityOn();
         Assert.NotNull(GameObject.Find("CityOnOff(Clone)"));
         Assert.False(Shown(panel, "CityOnBtn") || Shown(panel, "WaitText"));
+        Assert.Equal(1, Time.timeScale);
+
+        // On foot the choice is offered on the person panel, and winter closes it there.
+        gate.Panel_Person.SetActive(true);
+        gate.SendMessage("OnTriggerExit", Hit());
+        Assert.True(Shown(person, "SummerBtn"));
+        gate.WinterM();
+        Assert.Equal("WinterM(Clone)", gate.Mountain.name);
+        Assert.False(Shown(person, "menuback") || Shown(person, "SummerBtn") || Shown(person, "WaitText"));
         Assert.Equal(1, Time.timeScale);
     }
 

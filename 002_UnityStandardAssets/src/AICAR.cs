@@ -525,12 +525,12 @@ public class AICAR : MonoBehaviour
         pos += transform.right * frontSensorSideDistance;
         pos += transform.forward * frontSensorStartPoint;
 
-        pos2 = pos;
+        pos2 = transform.position;
         pos2 += transform.right * frontSensorSideDistance2;
         pos2 += transform.forward * frontSensorStartPoint;
 
         // front right sensor
-        if (Physics.Raycast(pos, transform.forward, out hit, sensorLength))
+        if (Physics.Raycast(pos, transform.forward, out hit, sensorLength) && (hit.transform.CompareTag("AIStopWall") || hit.transform.CompareTag("AI") || hit.transform.CompareTag("MainCar") || hit.transform.CompareTag("FreeJuhang")))
                 {
                 if (hit.transform.CompareTag("AIStopWall") || hit.transform.CompareTag("AI") || hit.transform.CompareTag("MainCar") || hit.transform.CompareTag("FreeJuhang"))
                 {
@@ -585,7 +585,7 @@ public class AICAR : MonoBehaviour
 
                }
           }
-        else if (Physics.Raycast(pos2, transform.forward, out hit, sensorLength))
+        else if (Physics.Raycast(pos2, transform.forward, out hit, sensorLength) && (hit.transform.CompareTag("AIStopWall") || hit.transform.CompareTag("AI") || hit.transform.CompareTag("MainCar") || hit.transform.CompareTag("FreeJuhang")))
          {
              if (hit.transform.CompareTag("AIStopWall") || hit.transform.CompareTag("AI") || hit.transform.CompareTag("MainCar") || hit.transform.CompareTag("FreeJuhang"))
              {

@@ -3,7 +3,7 @@ using UnityEngine;
 public class BigPan : MonoBehaviour
 {
 
-    private static float x = 0f;
+    private float x = 0f;
     void Update()
     {
         x += Time.deltaTime * 8f;

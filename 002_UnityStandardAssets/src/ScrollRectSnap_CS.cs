@@ -136,8 +136,8 @@ public class ScrollRectSnap_CS : MonoBehaviour
 
     private IEnumerator UpdateMoveDown()
     {
-        Vector3 from = new Vector3(1.3f, 1.3f, 1f);
-        Vector3 to = new Vector3(1f, 1f, 1.3f);
+        Vector3 from = new Vector3(1.3f, 1.3f, 1.3f);
+        Vector3 to = new Vector3(1f, 1f, 1f);
         float time2 = 0;
         while (time2 <= 1)
         {

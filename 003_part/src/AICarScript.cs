@@ -30,19 +30,16 @@ public class AICarScript : MonoBehaviour
     public virtual void GetPath()
     {
         Transform[] pathObjects = pathGroup.GetComponentsInChildren<Transform>();
-        // The array's length comes from this object's own hierarchy, and it is then overwritten
-        // slot by slot from pathGroup's children.
-        path = transform.GetComponentsInChildren<Transform>();
+        // One slot for each of pathGroup's children, pathGroup itself left out.
+        path = new Transform[pathObjects.Length - 1];
         int index = 0;
         foreach (Transform pathObject in pathObjects)
         {
             if (pathObject != pathGroup)
             {
                 path[index] = pathObject;
+                index++;
             }
-            // index also advances for pathGroup itself, so each waypoint keeps the slot it has in
-            // pathObjects.
-            index++;
         }
     }
 

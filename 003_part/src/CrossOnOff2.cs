@@ -109,9 +109,18 @@ public class CrossOnOff2 : MonoBehaviour {
 		bool bvar = true;
 		SaveData = PlayerPrefs.GetInt("carnum");
 		Mountain = Instantiate(Resources.Load("WinterM")) as GameObject;
-		GameObject.Find("Panel").transform.Find("menuback").gameObject.SetActive(false);
-		GameObject.Find("Panel").transform.Find("SummerBtn").gameObject.SetActive(false);
-		GameObject.Find("Panel").transform.Find("WaitText").gameObject.SetActive(false);
+		if(Panel_Person.activeInHierarchy == false)
+		{
+			GameObject.Find("Panel").transform.Find("menuback").gameObject.SetActive(false);
+			GameObject.Find("Panel").transform.Find("SummerBtn").gameObject.SetActive(false);
+			GameObject.Find("Panel").transform.Find("WaitText").gameObject.SetActive(false);
+		}
+		else
+		{
+			GameObject.Find("Panel_Person").transform.Find("menuback").gameObject.SetActive(false);
+			GameObject.Find("Panel_Person").transform.Find("SummerBtn").gameObject.SetActive(false);
+			GameObject.Find("Panel_Person").transform.Find("WaitText").gameObject.SetActive(false);
+		}
 		if(SaveData != 12)
 		{
 			Snow.SetActive(true);

@@ -245,7 +245,7 @@ public class GStopLinecollider : MonoBehaviour
 			}
 
 			if (this.OutColl == 12)
-				if ((this.imt3.score > 80))
+				if ((this.imt3.score >= 80))
 				{
 					this.imt3.gamjumwin(45);
 					this.imt3.gamjum.Play();
@@ -312,7 +312,7 @@ public class GStopLinecollider : MonoBehaviour
 			}
 
 			this.StopLineY = this.UpC.material.mainTextureOffset.y;
-			if ((((this.InColl == 111 || this.InColl == 222 || this.InColl == 333) && this.StopLineY == 0.345f || this.StopLineY == 1.56f)))
+			if ((((this.InColl == 111 || this.InColl == 222 || this.InColl == 333) && (this.StopLineY == 0.345f || this.StopLineY == 1.56f))))
 				this.imt4.GvarIn = this.InColl;
 			else if ((this.InColl == 111 || this.InColl == 222 || this.InColl == 333))
 				if ((this.StopLineY == 0.78f))

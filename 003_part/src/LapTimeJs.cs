@@ -91,6 +91,9 @@ public class LapTimeJs : MonoBehaviour
 			this.BestSumTime = (int)this.Bfraction + this.Bseconds * 100 + this.Bminutes * 6000;
 			this.PSumTime = (int)this.Pfraction + this.Pseconds * 100 + this.Pminutes * 6000;
 			this.SumTime += this.PSumTime;
+			this.minutes = (int)(this.SumTime / 6000);
+			this.seconds = (int)(this.SumTime / 100 % 60);
+			this.fraction = (int)(this.SumTime % 100);
 			if ((!(this.BestSumTime <= this.SumTime)))
 			{
 				this.Besttimertext.text = ((string.Format("{0:0}:{1:00}:{2:00}", this.minutes, this.seconds, this.fraction)));

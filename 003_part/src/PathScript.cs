@@ -19,16 +19,15 @@ public class PathScript : MonoBehaviour
     {
         Gizmos.color = RayColor;
         var pathWayPoints = transform.GetComponentsInChildren<Transform>();
-        path = transform.GetComponentsInChildren<Transform>();
+        path = new Transform[pathWayPoints.Length - 1];
         var pathIndex = 0;
         foreach (var pathEl in pathWayPoints)
         {
             if (pathEl != transform)
             {
                 path[pathIndex] = pathEl;
+                pathIndex++;
             }
-
-            pathIndex++;
         }
 
         int i;

@@ -20,9 +20,17 @@ public class StartColGinung : MonoBehaviour
         }
     }
 
-    public void OnTriggerExit(Collider other) => Invoke("StartLightChk", 0.1f);
+    public void OnTriggerExit(Collider other)
+    {
+        if (other.tag == "MainCar")
+            Invoke("StartLightChk", 0.1f);
+    }
 
-    public void OnTriggerEnter(Collider other) => Invoke("StartLightChk2", 0.1f);
+    public void OnTriggerEnter(Collider other)
+    {
+        if (other.tag == "MainCar")
+            Invoke("StartLightChk2", 0.1f);
+    }
 
     public void StartLightChk()
     {

@@ -28,7 +28,7 @@ public class StopLinecollider1 : MonoBehaviour
             imt4.Gamjum(26);
         if (imt4.GvarIn == 34 && InColl == 213)
             imt4.Gamjum(26);
-        if (imt4.GvarIn == 34 && InColl == 214)
+        if (imt4.GvarIn == 43 && InColl == 214)
             imt4.Gamjum(26);
     }
 

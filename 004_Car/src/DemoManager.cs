@@ -342,7 +342,7 @@ public class DemoManager : MonoBehaviour
 				if( GiftData == 7 || FreeJuhangvar1 == 1)
 				{
 					CarSelectOkBtn.gameObject.SetActive(true);
-                PlayerPrefs.SetInt("FerrariCol",1);
+                PlayerPrefs.SetInt("FerrariCol",PlayerPrefs.GetInt("FerrariCol",1));
 				}
 				else
 				{
@@ -712,7 +712,7 @@ public class DemoManager : MonoBehaviour
 			if( GiftData == 7 || FreeJuhangvar1 == 1 )
 				{
 					CarSelectOkBtn.gameObject.SetActive(true);
-                PlayerPrefs.SetInt("FerrariCol",1);
+                PlayerPrefs.SetInt("FerrariCol",PlayerPrefs.GetInt("FerrariCol",1));
 				}
 				else
 				{

@@ -15,7 +15,7 @@ public class LoadingScreen : MonoBehaviour
 
     public Image loadingBar2;
     /// <summary>
-    /// Update reads these codes: 1, 2, 3, 4 and 9 each choose a scene, and 6 means a load has
+    /// Update reads these codes: 1, 2, 3, 4, 5 and 9 each choose a scene, and 6 means a load has
     /// already started.
     /// </summary>
     public int Puvar;
@@ -41,10 +41,10 @@ public class LoadingScreen : MonoBehaviour
     }
     void Update()
     {
-        // The bar grows by 1/loadingTime per second: with loadingTime 5 and a 0.02 s frame, that
-        // is 0.004 per frame. The test happens before adding, so the last step can go slightly
-        // above 0.85.
-        if (Puvar == 3 && Puvar2 == 1 && loadingBar.fillAmount <= 0.85)
+        // Once Pu3's load has started, the bar grows by 1/loadingTime per second: with loadingTime
+        // 5 and a 0.02 s frame, that is 0.004 per frame. The test happens before adding, so the
+        // last step can go slightly above 0.85.
+        if (Puvar == 6 && Puvar2 == 1 && loadingBar.fillAmount <= 0.85)
         {
             loadingBar.fillAmount += (1 / loadingTime) * Time.deltaTime;
         }
@@ -65,9 +65,9 @@ public class LoadingScreen : MonoBehaviour
             StartCoroutine(DisplayLoadingScreen("New_first_Scene"));
             Puvar = 6;
         }
-        else if (Puvar == 4)
+        else if (Puvar == 4 || Puvar == 5)
         {
-            // Codes 2 and 4 load the same scene; they differ only in the SceneCheck value saved.
+            // Codes 2, 4 and 5 load the same scene; they differ only in the SceneCheck value saved.
             StartCoroutine(DisplayLoadingScreen("MiddleScene_Juhang"));
             Puvar = 6;
         }

@@ -106,8 +106,8 @@ public class Skidmarks : MonoBehaviour
             if(last.lastIndex == -1)
             {
                 last.tangent = curr.tangent;
-                last.posl = curr.pos + lastdir * markWidth * 0.5f;
-                last.posr = curr.pos - lastdir * markWidth * 0.5f;
+                last.posl = last.pos + lastdir * markWidth * 0.5f;
+                last.posr = last.pos - lastdir * markWidth * 0.5f;
             }
         }
         numMarks++;
@@ -128,10 +128,10 @@ public class Skidmarks : MonoBehaviour
         int numQuads = 0;
         for(int i = 0; i < numMarks && i < maxMarks; i++)
         {
-            // A quad needs a predecessor newer than numMarks - maxMarks: with maxMarks 1024 and
-            // numMarks 1100, lastIndex must exceed 76, since slot 75 and below now hold newer
-            // marks.
-            if(skidmarks[i % maxMarks].lastIndex != -1 && skidmarks[i % maxMarks].lastIndex > numMarks - maxMarks)
+            // A quad needs a predecessor no older than numMarks - maxMarks: with maxMarks 1024 and
+            // numMarks 1100, lastIndex must be at least 76, since marks 75 and below have been
+            // overwritten by newer ones.
+            if(skidmarks[i % maxMarks].lastIndex != -1 && skidmarks[i % maxMarks].lastIndex >= numMarks - maxMarks)
             {
                 numQuads++;
             }
@@ -145,7 +145,7 @@ public class Skidmarks : MonoBehaviour
         numQuads = 0;
         for(int i = 0; i < numMarks && i < maxMarks; i++)
         {
-            if(skidmarks[i % maxMarks].lastIndex != -1 && skidmarks[i % maxMarks].lastIndex > numMarks - maxMarks)
+            if(skidmarks[i % maxMarks].lastIndex != -1 && skidmarks[i % maxMarks].lastIndex >= numMarks - maxMarks)
             {
                 markSection curr = skidmarks[i % maxMarks];
                 markSection last = skidmarks[curr.lastIndex % maxMarks];
