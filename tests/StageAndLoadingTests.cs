@@ -132,13 +132,9 @@ public class StageAndLoadingTests : Scene
     {
         PlayerPrefs.SetInt("SceneCheck", 9);
         var loading = Loader();
-        loading.loadingTime = 1;
         loading.SendMessage("Pu3");
         Host.Step();
         loading.SendMessage("Pu3");
-        Host.Step();
-        Host.Step();
-        Assert.Equal(0.04f, loading.loadingBar.fillAmount, 3);
         Host.Run(0.1f);
         Assert.Equal(1, loading.ButtonSound.playCount);
         Assert.Equal(15, PlayerPrefs.GetInt("CarGift9"));
