@@ -27,7 +27,7 @@ public class FunctionTests : Scene
     T Line<T>() where T : Component => Wired(Add<T>(typeof(T).Name), s.Panel);
 
     void Enter(Component line, Collider by = null) => line.SendMessage("OnTriggerEnter", by ?? s.CarCollider);
-    void Exit(Component line) => line.SendMessage("OnTriggerExit", s.CarCollider);
+    void Exit(Component line, Collider by = null) => line.SendMessage("OnTriggerExit", by ?? s.CarCollider);
 
     void StayFor(Component line, float seconds)
     {
@@ -51,8 +51,9 @@ public class FunctionTests : Scene
         var end = Line<EndCol2>();
         Host.Step();
         Assert.Equal(1, s.Panel.checkScene);
-        Enter(start, Hit("AI"));
-        start.SendMessage("OnTriggerExit", Hit("AI"));
+        var aiCar = Hit("AI");
+        Enter(start, aiCar);
+        Exit(start, aiCar);
         Host.Run(0.2f);
         Assert.Equal(0, s.Panel.z);
 

@@ -532,8 +532,6 @@ public class AICAR : MonoBehaviour
         // front right sensor
         if (Physics.Raycast(pos, transform.forward, out hit, sensorLength) && (hit.transform.CompareTag("AIStopWall") || hit.transform.CompareTag("AI") || hit.transform.CompareTag("MainCar") || hit.transform.CompareTag("FreeJuhang")))
                 {
-                if (hit.transform.CompareTag("AIStopWall") || hit.transform.CompareTag("AI") || hit.transform.CompareTag("MainCar") || hit.transform.CompareTag("FreeJuhang"))
-                {
 
                    if(decelerationSpeed < 5000)
                     {
@@ -583,12 +581,9 @@ public class AICAR : MonoBehaviour
                         sensorLength = 6;
                     }
 
-               }
           }
         else if (Physics.Raycast(pos2, transform.forward, out hit, sensorLength) && (hit.transform.CompareTag("AIStopWall") || hit.transform.CompareTag("AI") || hit.transform.CompareTag("MainCar") || hit.transform.CompareTag("FreeJuhang")))
          {
-             if (hit.transform.CompareTag("AIStopWall") || hit.transform.CompareTag("AI") || hit.transform.CompareTag("MainCar") || hit.transform.CompareTag("FreeJuhang"))
-             {
                   if (decelerationSpeed < 5000)
                   {
                      decelerationSpeed = Mathf.SmoothStep(1, 5000, 1);
@@ -637,7 +632,6 @@ public class AICAR : MonoBehaviour
                         sensorLength = 6;
                     }
 
-              }
           }
         else
         {
