@@ -4,7 +4,6 @@ using Xunit;
 
 public class CameraHudEffectsTests : Scene
 {
-    // Job 11
     [Fact]
     public void CameraIsPlacedByTheSavedCarAndReplacedWhenFarWhileShadowAndMarkerFollow()
     {
@@ -34,7 +33,6 @@ public class CameraHudEffectsTests : Scene
         Assert.Equal(marker.transform.position, link.transform.position);
     }
 
-    // Job 11
     [Fact]
     public void RearViewLooksBackAndTheMirrorCyclesItsThreeViews()
     {
@@ -65,7 +63,6 @@ public class CameraHudEffectsTests : Scene
         Assert.Equal(Vector3.zero, mirror.transform.position);
     }
 
-    // Job 12
     [Fact]
     public void NeedleFollowsSpeedAndLapTimerCountsDownTimesLapsAndKeepsTheBest()
     {
@@ -117,7 +114,6 @@ public class CameraHudEffectsTests : Scene
         Assert.StartsWith("0:06:", lap.Besttimertext.text);
     }
 
-    // Job 13
     [Fact]
     public void TextureCellsAndScalesStepWithTime()
     {
@@ -138,7 +134,6 @@ public class CameraHudEffectsTests : Scene
         Assert.InRange(tailMaterial.mainTextureScale.x, 0.9f, 1f);
     }
 
-    // Job 13
     [Fact]
     public void SkidMeshIsBuiltFromLinkedMarks()
     {
@@ -162,7 +157,6 @@ public class CameraHudEffectsTests : Scene
         Assert.True(skid.Audio1.isPlaying);
     }
 
-    // Job 13
     [Fact]
     public void SkidTrailsAndTimedObjectsAreDestroyed()
     {
@@ -190,7 +184,6 @@ public class CameraHudEffectsTests : Scene
         Assert.True(smoke == null);
     }
 
-    // Job 13
     [Fact]
     public void WheelsFollowTheirCollidersAndThePanTurns()
     {

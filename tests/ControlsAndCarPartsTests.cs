@@ -24,7 +24,7 @@ public class ControlsAndCarPartsTests : Scene
     // The pointer at x (left -1 to right 1) and z (bottom -1 to top 1) across the pad, in screen space.
     static PointerEventData At(float x, float z) => new PointerEventData { position = new Vector2(600 + x * 100, 200 + z * 100) };
 
-    // Job 7: gear shifter.
+    // Gear shifter.
     [Fact]
     public void DragPicksTheGearAndReleaseSnapsTheKnobAndSetsTheAutoLever()
     {
@@ -50,7 +50,7 @@ public class ControlsAndCarPartsTests : Scene
         Assert.Equal(1, stick.AutoSlider.value);
     }
 
-    // Job 7: gear shifter.
+    // Gear shifter.
     [Fact]
     public void AGearAcrossTheRowIsReachedOnlyThroughNeutral()
     {
@@ -65,7 +65,7 @@ public class ControlsAndCarPartsTests : Scene
         Assert.Equal(5, stick.GearNum);
     }
 
-    // Job 9: nitro.
+    // Nitro.
     [Fact]
     public void NitroButtonRaisesAndRestoresTheCarsTorqueAndTopSpeed()
     {
@@ -79,7 +79,7 @@ public class ControlsAndCarPartsTests : Scene
         Assert.Equal((0, 200f, 400f), (car.NitroChk, car.maxTorque, car.topSpeed));
     }
 
-    // Job 9: nitro.
+    // Nitro.
     [Fact]
     public void NitroKeyTogglesNitroAndItsIcon()
     {
@@ -97,12 +97,12 @@ public class ControlsAndCarPartsTests : Scene
         Assert.Same(Off, nitro.keyobject.sprite);
     }
 
-    // Job 9: nitro.
+    // Nitro.
     [Fact]
     public void NitroObjectSwitchesTheCarWhenActivatedAndDeactivated()
     {
         var car = Add<CarControleScriptAndroid>("MainCar");
-        car.enabled = false; // only the target of the switch here: the car's own frame is job 6
+        car.enabled = false; // only the target of the switch here: the car's own frame is tested with driving
         var nitro = Add<NitroChkVeneno>("NitroEffect");
         nitro.imt = car;
         nitro.gameObject.SetActive(false);
@@ -125,7 +125,7 @@ public class ControlsAndCarPartsTests : Scene
         return part;
     }
 
-    // Job 10: doors, roofs, spoilers, lights.
+    // Doors, roofs, spoilers, lights.
     [Fact]
     public void DoorButtonPlaysTheDoorSwapsTheIconAndIgnoresPressesDuringTheCooldown()
     {
@@ -150,7 +150,7 @@ public class ControlsAndCarPartsTests : Scene
         Assert.Same(On, door.Doorobject.sprite);
     }
 
-    // Job 10: doors, roofs, spoilers, lights.
+    // Doors, roofs, spoilers, lights.
     [Fact]
     public void RoofOpensTheWindowsWithItAndClosesThemBeforeItUnlocks()
     {
@@ -182,7 +182,7 @@ public class ControlsAndCarPartsTests : Scene
         Assert.Equal(-1, window.anim1.GetFloat("speed"));
     }
 
-    // Job 10: doors, roofs, spoilers, lights.
+    // Doors, roofs, spoilers, lights.
     [Fact]
     public void TrunkLocksPressesOutForFiveSeconds()
     {
@@ -202,7 +202,7 @@ public class ControlsAndCarPartsTests : Scene
         Assert.Same(Off, trunk.Doorobject2.sprite);
     }
 
-    // Job 10: doors, roofs, spoilers, lights.
+    // Doors, roofs, spoilers, lights.
     [Fact]
     public void PoliceLightButtonSwitchesTheLightsAndTheIcon()
     {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
-// Job 6: the player's car as the road test's scene joins it with GearSwich, SteeringWheel and the shifter.
+// The player's car as the road test's scene joins it with GearSwich, SteeringWheel and the shifter.
 public class DrivingTests : Scene
 {
     static PointerEventData At(float x, float y) => new PointerEventData { position = new Vector2(x, y) };
@@ -17,7 +17,6 @@ public class DrivingTests : Scene
         return s;
     }
 
-    // Job 6
     [Fact]
     public void KeyBrakeAndGearDriveTheChosenCarWithItsLightsSpeedAndSteering()
     {
@@ -50,7 +49,7 @@ public class DrivingTests : Scene
         Assert.Equal(90 * 6 / 80f, c.wheelFL.steerAngle, 3);
     }
 
-    // Job 6: the manual truck (car 1) drives only in a gear picked on the shifter, through the clutch.
+    // The manual truck (car 1) drives only in a gear picked on the shifter, through the clutch.
     [Fact]
     public void TruckTorqueFollowsTheShiftersGear()
     {
@@ -77,7 +76,7 @@ public class DrivingTests : Scene
         Assert.Same(s.Control.TruckidleLig, s.Control.CarMaterial_1.mainTexture);
     }
 
-    // Job 6: the engine loop stays muted while the ignition sound plays and sounds once it is over.
+    // The engine loop stays muted while the ignition sound plays and sounds once it is over.
     [Fact]
     public void EngineLoopSoundsOnceTheIgnitionIsOver()
     {
@@ -88,7 +87,7 @@ public class DrivingTests : Scene
         Assert.False(s.Control.EngAudioAcces.mute);
     }
 
-    // Job 6: a left signal switches itself off once the wheel comes back from a turn.
+    // A left signal switches itself off once the wheel comes back from a turn.
     [Fact]
     public void SignalIsCancelledAfterATurn()
     {
@@ -104,7 +103,7 @@ public class DrivingTests : Scene
         Assert.Equal(1, s.Panel.arrowLChk);
     }
 
-    // Job 6: hitting traffic disqualifies; closing on it costs points once per penalty window.
+    // Hitting traffic disqualifies; closing on it costs points once per penalty window.
     [Fact]
     public void HittingOrClosingOnTrafficCostsItsPenalty()
     {
@@ -124,7 +123,7 @@ public class DrivingTests : Scene
         Assert.True(s.Control.CarCrash.isPlaying);
     }
 
-    // Job 6: on a road at 45 degrees the sensor ray passes a long car in the next lane and meets one ahead.
+    // On a road at 45 degrees the sensor ray passes a long car in the next lane and meets one ahead.
     [Fact]
     public void SensorRaySeesTurnedTrafficOnlyInItsOwnLane()
     {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 22 and 23: the function test's lines and the parking sensors, with GearSwich as the scene joins it.
+// The function test's lines and the parking sensors, with GearSwich as the scene joins it.
 public class FunctionTests : Scene
 {
     RoadTestScene s;
@@ -38,7 +38,7 @@ public class FunctionTests : Scene
         }
     }
 
-    // Job 22: a clean run (start signal, hill start, T-parking, speed section, end) passes at 100.
+    // A clean run (start signal, hill start, T-parking, speed section, end) passes at 100.
     [Fact]
     public void CleanFunctionTestRunPasses()
     {
@@ -100,7 +100,7 @@ public class FunctionTests : Scene
         Assert.Equal("합격입니다. 점수 100점", s.Panel.helptext.text);
     }
 
-    // Job 22: no stop on the hill disqualifies; leaving the T-parking without the parking brake, a
+    // No stop on the hill disqualifies; leaving the T-parking without the parking brake, a
     // slow speed section and an unbraked sudden stop cost points; the end then fails under 80.
     [Fact]
     public void FaultsOnTheCourseCostPointsAndFailTheRun()
@@ -140,7 +140,7 @@ public class FunctionTests : Scene
         Assert.Equal("불합격입니다. 점수 0점", s.Panel.helptext.text);
     }
 
-    // Job 23: an obstacle behind beeps in R and drops the sensor bars; leaving restores them.
+    // An obstacle behind beeps in R and drops the sensor bars; leaving restores them.
     [Fact]
     public void ParkingSensorsBeepByGear()
     {

@@ -39,7 +39,6 @@ public class GarageTests : Scene
 
     static Color Body(DemoManager dm, int car) => dm.sportsCars[car].transform.Find("body").GetComponent<MeshRenderer>().materials[0].color;
 
-    // Job 2
     [Fact]
     public void GarageRestoresTheSavedCarCyclesLocksAGiftCarPaintsAndSavesTheChoice()
     {
@@ -68,7 +67,7 @@ public class GarageTests : Scene
         Assert.Equal(6, PlayerPrefs.GetInt("carcolnum"));
     }
 
-    // Job 2: the LaFerrari's doors carry their paint in their second material.
+    // The LaFerrari's doors carry their paint in their second material.
     [Fact]
     public void GaragePaintsTheSavedLaFerrarisDoorsInTheirSecondMaterial()
     {
@@ -82,7 +81,6 @@ public class GarageTests : Scene
         Assert.Equal(dm.colorButtons[7].color, Door("LaFeDoorR/Door_R"));
     }
 
-    // Job 2
     [Fact]
     public void CarSelectHandsTheCameraToTheOrbitAndCarSelectokHandsItBack()
     {

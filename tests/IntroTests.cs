@@ -3,7 +3,6 @@ using Xunit;
 
 public class IntroTests : Scene
 {
-    // Job 1
     [Fact]
     public void IntroAsksForTheMovieHidesTheCoverAndShowsTheFade()
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 19-21: the road test's trigger lines as a drive meets them, scored on the scene's GearSwich.
+// The road test's trigger lines as a drive meets them, scored on the scene's GearSwich.
 public class RoadTests : Scene
 {
     RoadTestScene s;
@@ -23,7 +23,7 @@ public class RoadTests : Scene
     void Stay(Component line) => line.SendMessage("OnTriggerStay", s.CarCollider);
     void Exit(Component line) => line.SendMessage("OnTriggerExit", s.CarCollider);
 
-    // Job 19: a legal pass on green sets GvarIn/GvarOut for free; entering on red disqualifies.
+    // A legal pass on green sets GvarIn/GvarOut for free; entering on red disqualifies.
     [Fact]
     public void StopLinesPassOnGreenAndPenaliseRed()
     {
@@ -41,7 +41,7 @@ public class RoadTests : Scene
         Assert.True(s.Panel.gamjum.isPlaying);
     }
 
-    // Job 19: leaving by the wrong lane, turning without a signal, a right turn against the light.
+    // Leaving by the wrong lane, turning without a signal, a right turn against the light.
     [Fact]
     public void WrongLaneMissingSignalAndIgnoredRightTurnLightCostPoints()
     {
@@ -69,7 +69,7 @@ public class RoadTests : Scene
         Assert.Equal(75, s.Panel.score);
     }
 
-    // Job 20: changing lanes without a signal, too soon after it, and across two lanes at once.
+    // Changing lanes without a signal, too soon after it, and across two lanes at once.
     [Fact]
     public void LaneChangesNeedASignalHeldLongEnoughAndOneLaneAtATime()
     {
@@ -97,7 +97,7 @@ public class RoadTests : Scene
         Assert.Equal("두 개 차로 연속 진로 변경 7점 감점", s.Panel.helptext.text);
     }
 
-    // Job 20: the navigation picks the way; leaving by another exit costs points.
+    // The navigation picks the way; leaving by another exit costs points.
     [Fact]
     public void NavigationSetsTheCourseAndLeavingItCostsPoints()
     {
@@ -126,7 +126,7 @@ public class RoadTests : Scene
         Assert.Equal((0, 0), (s.Juhang.CourseIn, s.Juhang.CourseOut));
     }
 
-    // Job 21: a start without the left signal, school-zone speeding once, and the end with the result.
+    // A start without the left signal, school-zone speeding once, and the end with the result.
     [Fact]
     public void StartSchoolZoneAndEndOfTheCourse()
     {
@@ -156,7 +156,7 @@ public class RoadTests : Scene
         Assert.Equal("불합격입니다. 점수 0점", s.Panel.helptext.text);
     }
 
-    // Job 21: waiting on a green light too long costs points; the end announces a pass at 70 or more.
+    // Waiting on a green light too long costs points; the end announces a pass at 70 or more.
     [Fact]
     public void WaitingOnGreenTooLongAndPassingAtTheEnd()
     {

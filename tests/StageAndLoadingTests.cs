@@ -31,7 +31,7 @@ public class StageAndLoadingTests : Scene
         return picker;
     }
 
-    // Job 3: stage picker.
+    // Stage picker.
     [Fact]
     public void SavedStageUnlocksTheLocksAndASecondClickOnACentredStageFadesThePickerOut()
     {
@@ -57,7 +57,7 @@ public class StageAndLoadingTests : Scene
         Assert.True(picker.FadeOut.activeSelf);
     }
 
-    // Job 3: stage picker.
+    // Stage picker.
     [Fact]
     public void ALockedStageSlidesIntoViewButDoesNotOpen()
     {
@@ -88,7 +88,7 @@ public class StageAndLoadingTests : Scene
         return loading;
     }
 
-    // Job 4: loading.
+    // Loading.
     [Fact]
     public void PuSavesSceneCheckAndLoadsItsSceneWithTheBarFollowingProgress()
     {
@@ -112,7 +112,7 @@ public class StageAndLoadingTests : Scene
         Assert.Equal("MiddleScene_Ginung", SceneManager.GetActiveScene().name);
     }
 
-    // Job 4: loading.
+    // Loading.
     [Theory]
     [InlineData("Pu2", 2, "MiddleScene_Juhang")]
     [InlineData("Pu4", 4, "MiddleScene_Juhang")]
@@ -126,7 +126,7 @@ public class StageAndLoadingTests : Scene
         Assert.Equal(scene, SceneManager.GetActiveScene().name);
     }
 
-    // Job 4: loading.
+    // Loading.
     [Fact]
     public void Pu3SavesTheGiftCarAndAnswersOnlyTheFirstPress()
     {
@@ -142,7 +142,7 @@ public class StageAndLoadingTests : Scene
         Assert.Equal("New_first_Scene", SceneManager.GetActiveScene().name);
     }
 
-    // Job 5: gift and scene triggers.
+    // Gift and scene triggers.
     [Fact]
     public void GiftAndSceneTriggersSaveTheirKeysAndLoadTheirScene()
     {

@@ -34,7 +34,6 @@ public class TrafficAndWorldTests : Scene
         return box;
     }
 
-    // Job 15
     [Fact]
     public void AiCarSteersToItsWaypointAndBrakesOnlyForWhatItsSensorMayStopFor()
     {
@@ -68,7 +67,7 @@ public class TrafficAndWorldTests : Scene
         Assert.False(ai.isBraking);
     }
 
-    // Job 15: a car that enters a turn lane blinks its left lamps and slows for the turn.
+    // A car that enters a turn lane blinks its left lamps and slows for the turn.
     [Fact]
     public void AiCarBlinksItsSignalAndSlowsForTheTurn()
     {
@@ -91,7 +90,6 @@ public class TrafficAndWorldTests : Scene
         Assert.False(ai.LensFL.enabled || ai.LensRL.enabled);
     }
 
-    // Job 15
     [Fact]
     public void TrafficIsShownAndHiddenByTheDistanceToThePlayer()
     {
@@ -129,7 +127,6 @@ public class TrafficAndWorldTests : Scene
         Assert.Equal(1, onOff.currentPathObj);
     }
 
-    // Job 15
     [Fact]
     public void PathCarSteersToItsWaypointAndThePathIsDrawn()
     {
@@ -153,7 +150,6 @@ public class TrafficAndWorldTests : Scene
         Assert.Contains((second.position, 0.3f), Gizmos.spheres);
     }
 
-    // Job 16
     [Fact]
     public void CrossingLightsAndGatesFollowTheTrainAndTheTrainReturns()
     {
@@ -187,7 +183,6 @@ public class TrafficAndWorldTests : Scene
         Assert.False(crossing.TrainLightLeft.activeSelf || crossing.TrainLightRight.activeSelf);
     }
 
-    // Job 16
     [Fact]
     public void TrainAndPoliceHitsPushTheCar()
     {
@@ -209,7 +204,6 @@ public class TrafficAndWorldTests : Scene
         Assert.Equal(new Vector3(33, 33, 33), body.angularVelocity);
     }
 
-    // Job 17
     [Fact]
     public void PacksAndPathsAreMovedToTheirMarks()
     {
@@ -243,7 +237,6 @@ public class TrafficAndWorldTests : Scene
         Assert.Equal(mover.Position.transform.rotation, car.transform.rotation);
     }
 
-    // Job 17
     [Fact]
     public void RoundaboutPathsMoveOutWhileTheCarIsInsideAndComeBack()
     {
@@ -277,7 +270,6 @@ public class TrafficAndWorldTests : Scene
 
     static bool Shown(Transform panel, string child) => panel.Find(child).gameObject.activeSelf;
 
-    // Job 18
     [Fact]
     public void LeavingTheCityPausesForTheMapChoiceAndTheChosenMapIsSpawnedAsTimeResumes()
     {
@@ -325,7 +317,7 @@ public class TrafficAndWorldTests : Scene
         Assert.Equal(1, Time.timeScale);
     }
 
-    // Job 18: on foot the person panel pauses; the city and the function-test ground replace each other.
+    // On foot the person panel pauses; the city and the function-test ground replace each other.
     [Fact]
     public void GroundGateSwapsTheCityAndTheGroundThroughThePersonPanel()
     {
@@ -354,7 +346,7 @@ public class TrafficAndWorldTests : Scene
         Assert.False(Shown(panel, "CityOnBtn2") || AudioListener.pause);
     }
 
-    // Job 18: the city-way gate offers the highway when the city is on and the city when it is off.
+    // The city-way gate offers the highway when the city is on and the city when it is off.
     [Fact]
     public void CityWayGateOffersTheMapThatIsNotLoaded()
     {
@@ -379,7 +371,7 @@ public class TrafficAndWorldTests : Scene
         Assert.True(gate.CityOff.activeSelf);
     }
 
-    // Job 18: the smaller switches: city back on entry, beach for sea, the truck's horse, the sign, the loading car.
+    // The smaller switches: city back on entry, beach for sea, the truck's horse, the sign, the loading car.
     [Fact]
     public void SceneryTriggersSwapWhatTheCarSees()
     {
@@ -412,7 +404,6 @@ public class TrafficAndWorldTests : Scene
         Assert.False(beach.BeachSet.activeSelf);
     }
 
-    // Job 24
     [Fact]
     public void PauseStopStopsTime()
     {

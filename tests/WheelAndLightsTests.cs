@@ -5,7 +5,6 @@ using Xunit;
 
 public class WheelAndLightsTests : Scene
 {
-    // Job 8
     [Fact]
     public void WheelTurnsWithTheDragClampsAndReturnsAtTheReleasedSpeed()
     {
@@ -54,19 +53,16 @@ public class WheelAndLightsTests : Scene
         }
     }
 
-    // Job 14
     [Fact]
     public void VehicleLightsStepThroughTheirPhases() =>
         AssertPhases(new[] { 0.415f, 0.21f, 0.345f, 1.345f, 0.5f, 0f, 0.78f, 0.01f, 0.79f },
             Add<SignLightAniILBAN>("Ilban"), Add<SignLightAniDONGSI1>("DongSi1"), Add<SignLightAniDONGSI2>("DongSi2"));
 
-    // Job 14
     [Fact]
     public void CrossingLightsStepThroughTheirPhases() =>
         AssertPhases(new[] { 0.415f, 0.21f, 0.345f, 0.5f, 0f },
             Add<SignWalk>("Walk"), Add<SignWalk_4_1>("Walk4_1"), Add<SignWalk_4_2>("Walk4_2"), Add<SignWalk_hiden_1>("WalkHiden1"));
 
-    // Job 14
     [Fact]
     public void SignWalk1And2SwitchBetweenTheir20And76SecondPhases()
     {
