@@ -14,7 +14,7 @@ public class SceneGinung : MonoBehaviour
 
     public virtual void Awake()
     {
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         Screen.SetResolution(1280, 720, true);
     }
 

@@ -22,7 +22,7 @@ public class StopLinecolliderIlban : MonoBehaviour
 
     public SignLightAniILBAN imtS;
 
-    public new virtual void OnTriggerExit(Collider other)
+    public virtual void OnTriggerExit(Collider other)
     {
         StopLineY = imtS.vPos;
         StopLineX = imtS.vPos;
@@ -49,7 +49,7 @@ public class StopLinecolliderIlban : MonoBehaviour
                 imt4.Gamjum(47);
     }
 
-    public new virtual void OnTriggerEnter(Collider other)
+    public virtual void OnTriggerEnter(Collider other)
     {
         imt4.CRvarOut = 0;
         StopLineY = imtS.vPos;
