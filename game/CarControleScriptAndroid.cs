@@ -748,66 +748,54 @@ public class CarControleScriptAndroid : MonoBehaviour
 
 	public virtual void timeinvoke()
 	{
-		int num = 0;
 
 		var mypos = BackMirror.transform.localPosition;
-		mypos.x = 0 + num;
+		mypos.x = 0;
 		BackMirror.transform.localPosition = mypos;
 
 
-		float myposy = 0.461f;
 		var mypos2 = BackMirror.transform.localPosition;
-		mypos2.y = myposy;
+		mypos2.y = 0.461f;
 		BackMirror.transform.localPosition = mypos2;
 
-		float myposz = -1.619f;
 		var mypos3 = BackMirror.transform.localPosition;
-		mypos3.z = myposz;
+		mypos3.z = -1.619f;
 		BackMirror.transform.localPosition = mypos3;
 
-		float myposxL = -0.895f;
 		var mypos1L = SideMirrorL.transform.localPosition;
-		mypos1L.x = myposxL;
+		mypos1L.x = -0.895f;
 		SideMirrorL.transform.localPosition = mypos1L;
 
-		float myposyL = 0.217f;
 		var mypos2L = SideMirrorL.transform.localPosition;
-		mypos2L.y = myposyL;
+		mypos2L.y = 0.217f;
 		SideMirrorL.transform.localPosition = mypos2L;
 
-		float myposzL = 0.21f;
 		var mypos3L = SideMirrorL.transform.localPosition;
-		mypos3L.z = myposzL;
+		mypos3L.z = 0.21f;
 		SideMirrorL.transform.localPosition = mypos3L;
 
-		float myposxR = 0.912f;
 		var mypos1R = SideMirrorR.transform.localPosition;
-		mypos1R.x = myposxR;
+		mypos1R.x = 0.912f;
 		SideMirrorR.transform.localPosition = mypos1R;
 
-		float myposyR = 0.217f;
 		var mypos2R = SideMirrorR.transform.localPosition;
-		mypos2R.y = myposyR;
+		mypos2R.y = 0.217f;
 		SideMirrorR.transform.localPosition = mypos2R;
 
-		float myposzR = 0.221f;
 		var mypos3R = SideMirrorR.transform.localPosition;
-		mypos3R.z = myposzR;
+		mypos3R.z = 0.221f;
 		SideMirrorR.transform.localPosition = mypos3R;
 
-		float myposxDown = -0.298f;
 		var mypos1Down = DownCamera.transform.localPosition;
-		mypos1Down.x = myposxDown;
+		mypos1Down.x = -0.298f;
 		DownCamera.transform.localPosition = mypos1Down;
 
-		float myposyDown = 0.377f;
 		var mypos2Down = DownCamera.transform.localPosition;
-		mypos2Down.y = myposyDown;
+		mypos2Down.y = 0.377f;
 		DownCamera.transform.localPosition = mypos2Down;
 
-		float myposzDown = 0.11f;
 		var mypos3Down = DownCamera.transform.localPosition;
-		mypos3Down.z = myposzDown;
+		mypos3Down.z = 0.11f;
 		DownCamera.transform.localPosition = mypos3Down;
 
 

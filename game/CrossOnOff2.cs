@@ -16,10 +16,9 @@ public class CrossOnOff2 : MonoBehaviour {
 
 
 	public void OnTriggerExit(Collider other){
-		bool bvar = true;
 		if (other.CompareTag("MainCar")||other.CompareTag("FreeJuhang"))
 		{
-			if(CityOff.activeInHierarchy == bvar)
+			if(CityOff.activeInHierarchy == true)
 			{
 				pause ();
 				sea.SetActive(false);
@@ -106,7 +105,6 @@ public class CrossOnOff2 : MonoBehaviour {
 	}
 	public void WinterM()
 	{
-		bool bvar = true;
 		SaveData = PlayerPrefs.GetInt("carnum");
 		Mountain = Instantiate(Resources.Load("WinterM")) as GameObject;
 		if(Panel_Person.activeInHierarchy == false)
@@ -126,13 +124,12 @@ public class CrossOnOff2 : MonoBehaviour {
 			Snow.SetActive(true);
 			Snow2.SetActive(true);
 		}
-		if(CityOff.activeInHierarchy == bvar)CityOff.SetActive(false);
+		if(CityOff.activeInHierarchy == true)CityOff.SetActive(false);
 		Time.timeScale = 1;
 		AudioListener.pause = false;
 	}
 	public void SummerM()
 	{
-		bool bvar = true;
 		Mountain = Instantiate(Resources.Load("SummerM")) as GameObject;
 		
 		if(Panel_Person.activeInHierarchy == false)
@@ -151,7 +148,7 @@ public class CrossOnOff2 : MonoBehaviour {
 			Time.timeScale = 1;
 			AudioListener.pause = false;
 		}
-		if(CityOff.activeInHierarchy == bvar)CityOff.SetActive(false);
+		if(CityOff.activeInHierarchy == true)CityOff.SetActive(false);
 		Time.timeScale = 1;
 		AudioListener.pause = false;
 	}

@@ -15,10 +15,9 @@ public class CrossOnOff_CityWay : MonoBehaviour {
 
 
 	public void OnTriggerExit(Collider other){
-		bool bvar = true;
 		if (other.CompareTag("MainCar")||other.CompareTag("FreeJuhang"))
 		{
-			if(CityOff.activeInHierarchy == bvar)
+			if(CityOff.activeInHierarchy == true)
 			{
 				pause ();
 				CityOff.SetActive(false);
@@ -38,7 +37,6 @@ public class CrossOnOff_CityWay : MonoBehaviour {
 	}
 
 	public void pause(){
-		bool bvar = true;
 		if(Panel_Person.activeInHierarchy == false){
 			GameObject.Find("Panel").transform.Find("menuback").gameObject.SetActive(true);
 			if(CityOff.activeInHierarchy == false)GameObject.Find("Panel").transform.Find("CityOnBtn").gameObject.SetActive(true);
@@ -47,7 +45,7 @@ public class CrossOnOff_CityWay : MonoBehaviour {
 			Time.timeScale = 0;
 			AudioListener.pause = true;
 		}
-		else if(Panel_Person.activeInHierarchy == bvar){
+		else if(Panel_Person.activeInHierarchy == true){
 			GameObject.Find("Panel_Person").transform.Find("menuback").gameObject.SetActive(true);
 			if(CityOff.activeInHierarchy == false)GameObject.Find("Panel_Person").transform.Find("CityOnBtn").gameObject.SetActive(true);
 			else GameObject.Find("Panel_Person").transform.Find("CityHighWayBtn").gameObject.SetActive(true);

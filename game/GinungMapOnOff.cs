@@ -16,10 +16,9 @@ public class GinungMapOnOff : MonoBehaviour
 
 	public virtual void OnTriggerExit(Collider other)
 	{
-		bool cityActive = true;
 		if (other.CompareTag("MainCar") || other.CompareTag("FreeJuhang"))
 		{
-			if ((CityOff.activeInHierarchy == cityActive))
+			if ((CityOff.activeInHierarchy == true))
 				pause();
 			else if (!CityOff.activeInHierarchy)
 				pause2();

@@ -48,11 +48,10 @@ public class ScrollRectSnap_CS : MonoBehaviour
             }
         }
 
-        int i = bttn.Length;    // btnn 개수만큼 할당(?)
         // The stage step is taken from the gap between the first two buttons, so at least two
         // evenly spaced buttons are needed. Buttons at x 0 and 400 give a step of 400, which puts
         // stage n at panel x -400n.
-        distance = new float[i];
+        distance = new float[bttn.Length];    // btnn 개수만큼 할당(?)
 
         // 각자의 센터 값
         // 실제 연산할 때는 중앙(?) 좌표 기준으로 버튼의 이동을 계산
