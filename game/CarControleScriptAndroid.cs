@@ -1395,9 +1395,9 @@ public class CarControleScriptAndroid : MonoBehaviour
 		}
 		else
 		{
-			gearMinValue = (float)gearRatio[(i - 1)];
+			gearMinValue = gearRatio[(i - 1)];
 		}
-		gearMaxValue = (float)gearRatio[i];
+		gearMaxValue = gearRatio[i];
 		float enginePitch = (currentSpeed - gearMinValue) / (gearMaxValue - gearMinValue) + 1;
 		AudioAcces.pitch = enginePitch;
 	}
@@ -2059,10 +2059,10 @@ public class CarControleScriptAndroid : MonoBehaviour
 			else if (imt6.GearNum == 0)
 			{
 				maxTorque = 200;
-				wheelRR.motorTorque = (float)0;
-				wheelRL.motorTorque = (float)0;
-				wheelFR.motorTorque = (float)0;
-				wheelFL.motorTorque = (float)0;
+				wheelRR.motorTorque = 0;
+				wheelRL.motorTorque = 0;
+				wheelFR.motorTorque = 0;
+				wheelFL.motorTorque = 0;
 			}
 		}
 		else if (SaveData == 8)
@@ -2079,14 +2079,14 @@ public class CarControleScriptAndroid : MonoBehaviour
 			{
 				wheelRR.motorTorque = (maxTorque + 1000) * MotorInputTouch * MotorCo;
 				wheelRL.motorTorque = (maxTorque + 1000) * MotorInputTouch * MotorCo;
-				wheelFR.motorTorque = (float)0;
-				wheelFL.motorTorque = (float)0;
+				wheelFR.motorTorque = 0;
+				wheelFL.motorTorque = 0;
 			}
 
 			else if (TireWD == 2)
 			{
-				wheelRR.motorTorque = (float)0;
-				wheelRL.motorTorque = (float)0;
+				wheelRR.motorTorque = 0;
+				wheelRL.motorTorque = 0;
 				wheelFR.motorTorque = (maxTorque + 1000) * MotorInputTouch * MotorCo;
 				wheelFL.motorTorque = (maxTorque + 1000) * MotorInputTouch * MotorCo;
 			}

@@ -158,21 +158,21 @@ public class GStopLinecollider : MonoBehaviour
 			}
 
 			if ((this.InColl == 6 && this.imt3.TvarChk == 0 && this.imt3.Tvar == 4 && this.imt3.TparkingChk == 0))
-				if ((!(Mathf.Abs(((Transform)GameObject.Find("Car").GetComponent(typeof(Transform))).rotation.y) > 0.9f)))
+				if ((!(Mathf.Abs(GameObject.Find("Car").transform.rotation.y) > 0.9f)))
 				{
 					this.imt3.pointer8.SetActive(false);
 					this.imt3.pointer9.SetActive(false);
 					this.imt3.TparkingChk = 1;
 					this.imt3.Tok.Play();
 					this.imt3.helptext.text = "주차브레이크를 채워주세요.";
-					this.imt3.HelpTextAni.speed = (float)1;
+					this.imt3.HelpTextAni.speed = 1;
 					this.imt3.HelpTextAni.Play(0);
 					this.imt3.pointer3.SetActive(true);
 				}
 				else
 				{
 					this.imt3.helptext.text = "후진으로 차고에 진입하세요.";
-					this.imt3.HelpTextAni.speed = (float)1;
+					this.imt3.HelpTextAni.speed = 1;
 					this.imt3.HelpTextAni.Play(0);
 				}
 		}
@@ -185,21 +185,21 @@ public class GStopLinecollider : MonoBehaviour
 			}
 
 			if ((this.InColl == 6 && this.imt3.TvarChk == 0 && this.imt3.Tvar == 4 && this.imt3.TparkingChk == 0))
-				if ((!(Mathf.Abs(((Transform)GameObject.Find("Car").GetComponent(typeof(Transform))).rotation.y) > 0.9f)))
+				if ((!(Mathf.Abs(GameObject.Find("Car").transform.rotation.y) > 0.9f)))
 				{
 					this.imt3.pointer8.SetActive(false);
 					this.imt3.pointer9.SetActive(false);
 					this.imt3.TparkingChk = 1;
 					this.imt3.Tok.Play();
 					this.imt3.helptext.text = "주차브레이크를 채워주세요.";
-					this.imt3.HelpTextAni.speed = (float)1;
+					this.imt3.HelpTextAni.speed = 1;
 					this.imt3.HelpTextAni.Play(0);
 					this.imt3.pointer3.SetActive(true);
 				}
 				else
 				{
 					this.imt3.helptext.text = "후진으로 차고에 진입하세요.";
-					this.imt3.HelpTextAni.speed = (float)1;
+					this.imt3.HelpTextAni.speed = 1;
 					this.imt3.HelpTextAni.Play(0);
 				}
 		}
@@ -208,7 +208,7 @@ public class GStopLinecollider : MonoBehaviour
 		{
 			this.imt3.pointer9.SetActive(true);
 			this.imt3.helptext.text = "경사코스에서 잠시 정차하세요.";
-			this.imt3.HelpTextAni.speed = (float)1;
+			this.imt3.HelpTextAni.speed = 1;
 			this.imt3.HelpTextAni.Play(0);
 			this.imt3.UvarChk3 = 1;
 			this.AniImsi = 1;

@@ -32,7 +32,7 @@ public class GinungMapOnOff : MonoBehaviour
 			GameObject.Find("Panel").transform.Find("menuback").gameObject.SetActive(true);
 			GameObject.Find("Panel").transform.Find("GinungOnBtn").gameObject.SetActive(true);
 			GameObject.Find("Panel").transform.Find("WaitText").gameObject.SetActive(true);
-			Time.timeScale = (float)0;
+			Time.timeScale = 0;
 			AudioListener.pause = true;
 		}
 		else
@@ -40,7 +40,7 @@ public class GinungMapOnOff : MonoBehaviour
 			GameObject.Find("Panel_Person").transform.Find("menuback").gameObject.SetActive(true);
 			GameObject.Find("Panel_Person").transform.Find("GinungOnBtn").gameObject.SetActive(true);
 			GameObject.Find("Panel_Person").transform.Find("WaitText").gameObject.SetActive(true);
-			Time.timeScale = (float)0;
+			Time.timeScale = 0;
 			AudioListener.pause = true;
 		}
 	}
@@ -52,7 +52,7 @@ public class GinungMapOnOff : MonoBehaviour
 			GameObject.Find("Panel").transform.Find("menuback").gameObject.SetActive(true);
 			GameObject.Find("Panel").transform.Find("CityOnBtn2").gameObject.SetActive(true);
 			GameObject.Find("Panel").transform.Find("WaitText").gameObject.SetActive(true);
-			Time.timeScale = (float)0;
+			Time.timeScale = 0;
 			AudioListener.pause = true;
 		}
 		else
@@ -60,7 +60,7 @@ public class GinungMapOnOff : MonoBehaviour
 			GameObject.Find("Panel_Person").transform.Find("menuback").gameObject.SetActive(true);
 			GameObject.Find("Panel_Person").transform.Find("CityOnBtn2").gameObject.SetActive(true);
 			GameObject.Find("Panel_Person").transform.Find("WaitText").gameObject.SetActive(true);
-			Time.timeScale = (float)0;
+			Time.timeScale = 0;
 			AudioListener.pause = true;
 		}
 	}
@@ -71,13 +71,13 @@ public class GinungMapOnOff : MonoBehaviour
 		CityOnOff = GameObject.Find("CityOnOff(Clone)");
 		Destroy(CityOnOff);
 		Resources.UnloadUnusedAssets();
-		GinungOnOff = (GameObject)(System.Object)Instantiate(Resources.Load("GinungMap"));
+		GinungOnOff = (GameObject)Instantiate(Resources.Load("GinungMap"));
 		if (!Panel_Person.activeInHierarchy)
 		{
 			GameObject.Find("Panel").transform.Find("menuback").gameObject.SetActive(false);
 			GameObject.Find("Panel").transform.Find("GinungOnBtn").gameObject.SetActive(false);
 			GameObject.Find("Panel").transform.Find("WaitText").gameObject.SetActive(false);
-			Time.timeScale = (float)1;
+			Time.timeScale = 1;
 			AudioListener.pause = false;
 		}
 		else
@@ -85,7 +85,7 @@ public class GinungMapOnOff : MonoBehaviour
 			GameObject.Find("Panel_Person").transform.Find("menuback").gameObject.SetActive(false);
 			GameObject.Find("Panel_Person").transform.Find("GinungOnBtn").gameObject.SetActive(false);
 			GameObject.Find("Panel_Person").transform.Find("WaitText").gameObject.SetActive(false);
-			Time.timeScale = (float)1;
+			Time.timeScale = 1;
 			AudioListener.pause = false;
 		}
 	}
@@ -95,13 +95,13 @@ public class GinungMapOnOff : MonoBehaviour
 		CityOff.SetActive(true);
 		Destroy(GinungOnOff);
 		Resources.UnloadUnusedAssets();
-		CityOnOff = (GameObject)(System.Object)Instantiate(Resources.Load("CityOnOff"));
+		CityOnOff = (GameObject)Instantiate(Resources.Load("CityOnOff"));
 		if (!Panel_Person.activeInHierarchy)
 		{
 			GameObject.Find("Panel").transform.Find("menuback").gameObject.SetActive(false);
 			GameObject.Find("Panel").transform.Find("CityOnBtn2").gameObject.SetActive(false);
 			GameObject.Find("Panel").transform.Find("WaitText").gameObject.SetActive(false);
-			Time.timeScale = (float)1;
+			Time.timeScale = 1;
 			AudioListener.pause = false;
 		}
 		else
@@ -109,7 +109,7 @@ public class GinungMapOnOff : MonoBehaviour
 			GameObject.Find("Panel_Person").transform.Find("menuback").gameObject.SetActive(false);
 			GameObject.Find("Panel_Person").transform.Find("CityOnBtn2").gameObject.SetActive(false);
 			GameObject.Find("Panel_Person").transform.Find("WaitText").gameObject.SetActive(false);
-			Time.timeScale = (float)1;
+			Time.timeScale = 1;
 			AudioListener.pause = false;
 		}
 	}

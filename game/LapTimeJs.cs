@@ -87,9 +87,9 @@ public class LapTimeJs : MonoBehaviour
 			this.Bminutes = PlayerPrefs.GetInt("Bmin");
 			this.Bseconds = PlayerPrefs.GetInt("Bsec");
 			this.Bfraction = PlayerPrefs.GetInt("Bfra");
-			this.SumTime = (int)this.fraction + this.seconds * 100 + this.minutes * 6000;
-			this.BestSumTime = (int)this.Bfraction + this.Bseconds * 100 + this.Bminutes * 6000;
-			this.PSumTime = (int)this.Pfraction + this.Pseconds * 100 + this.Pminutes * 6000;
+			this.SumTime = this.fraction + this.seconds * 100 + this.minutes * 6000;
+			this.BestSumTime = this.Bfraction + this.Bseconds * 100 + this.Bminutes * 6000;
+			this.PSumTime = this.Pfraction + this.Pseconds * 100 + this.Pminutes * 6000;
 			this.SumTime += this.PSumTime;
 			this.minutes = (int)(this.SumTime / 6000);
 			this.seconds = (int)(this.SumTime / 100 % 60);
@@ -97,16 +97,16 @@ public class LapTimeJs : MonoBehaviour
 			if ((!(this.BestSumTime <= this.SumTime)))
 			{
 				this.Besttimertext.text = ((string.Format("{0:0}:{1:00}:{2:00}", this.minutes, this.seconds, this.fraction)));
-				PlayerPrefs.SetInt("Bmin", (int)this.minutes);
-				PlayerPrefs.SetInt("Bsec", (int)this.seconds);
-				PlayerPrefs.SetInt("Bfra", (int)this.fraction);
+				PlayerPrefs.SetInt("Bmin", this.minutes);
+				PlayerPrefs.SetInt("Bsec", this.seconds);
+				PlayerPrefs.SetInt("Bfra", this.fraction);
 			}
 			else if ((!(this.BestSumTime > 10)))
 			{
 				this.Besttimertext.text = ((string.Format("{0:0}:{1:00}:{2:00}", this.minutes, this.seconds, this.fraction)));
-				PlayerPrefs.SetInt("Bmin", (int)this.minutes);
-				PlayerPrefs.SetInt("Bsec", (int)this.seconds);
-				PlayerPrefs.SetInt("Bfra", (int)this.fraction);
+				PlayerPrefs.SetInt("Bmin", this.minutes);
+				PlayerPrefs.SetInt("Bsec", this.seconds);
+				PlayerPrefs.SetInt("Bfra", this.fraction);
 			}
 
 			this.TrackChk = 0;

@@ -39,27 +39,27 @@ public class NaviColl : MonoBehaviour
 			{
 				this.imt4.NaviDistance = 100;
 				this.NaviObject2.SetActive(true);
-				this.Mtext.text = ((string.Format("{0}", (object)100)));
+				this.Mtext.text = ((string.Format("{0}", 100)));
 				this.NaviAnim.SetBool("Open", true);
-				this.Invoke("NaviOff", (float)4);
+				this.Invoke("NaviOff", 4);
 			}
 
 			if ((this.CollN == 300))
 			{
 				this.imt4.NaviDistance = 300;
 				this.NaviObject2.SetActive(true);
-				this.Mtext.text = ((string.Format("{0}", (object)300)));
+				this.Mtext.text = ((string.Format("{0}", 300)));
 				this.NaviAnim.SetBool("Open", true);
-				this.Invoke("NaviOff", (float)4);
+				this.Invoke("NaviOff", 4);
 			}
 
 			if ((this.CollN == 10))
 			{
 				this.imt4.NaviDistance = 10;
 				this.NaviObject2.SetActive(true);
-				this.Mtext.text = ((string.Format("{0}", (object)10)));
+				this.Mtext.text = ((string.Format("{0}", 10)));
 				this.NaviAnim.SetBool("Open", true);
-				this.Invoke("NaviOff", (float)4);
+				this.Invoke("NaviOff", 4);
 			}
 
 			if ((this.NaviNum == 1))
@@ -93,7 +93,7 @@ public class NaviColl : MonoBehaviour
 	public virtual void NaviOff()
 	{
 		this.NaviAnim.SetBool("Open", false);
-		this.Invoke("NaviOff2", (float)1);
+		this.Invoke("NaviOff2", 1);
 	}
 
 	public virtual void NaviOff2()
